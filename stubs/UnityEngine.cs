@@ -1,8 +1,6 @@
-// Plain stand-in for the Unity engine and the game's JesterAI, which don't run here: only the
-// members the mod uses, and records of what it played and set, so that a run can be seen.
+// Plain stand-in for the Unity engine and the game's JesterAI, which don't run here.
 using System.Collections.Generic;
 using UnityEngine;
-using UnityEngine.AI;
 
 namespace UnityEngine
 {
@@ -37,9 +35,6 @@ namespace UnityEngine
         public static float Lerp(float a, float b, float t) => a + (b - a) * Clamp(t, 0f, 1f);
         public static float Clamp(float value, float min, float max) => value < min ? min : value > max ? max : value;
     }
-}
-namespace UnityEngine.AI
-{
     public class NavMeshAgent
     {
         public float speed;
