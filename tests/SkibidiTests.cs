@@ -15,7 +15,6 @@ public class SkibidiTests
     public void EnteringStateOneTauntsOnceAndCapsSpeedAndTimer()
     {
         var enemy = new SkibidiAI { headIK = new(), tauntClip = new() };
-        Time.deltaTime = 0.1f;
         enemy.SwitchToBehaviourState(1);
         enemy.agent.speed = 9f;
         enemy.popUpTimer = 12f;
@@ -30,7 +29,6 @@ public class SkibidiTests
     public void FlushHoldsTheBaseForFifteenSeconds()
     {
         var enemy = new SkibidiAI { headIK = new() };
-        Time.deltaTime = 0.1f;
         enemy.SwitchToBehaviourState(1);
         Frame(enemy, 100f);
         enemy.EvtFlush();
